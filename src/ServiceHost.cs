@@ -194,6 +194,29 @@ namespace Interop
 
 
 		/// <summary>
+		/// Gives every field the constructor leaves unset its starting value.
+		/// </summary>
+		private void Initialize()
+
+		{
+
+			archivePath = string.Empty;
+
+			sourcePath = string.Empty;
+
+			targetPath = string.Empty;
+
+			buffer = new byte[0];
+
+			enabled = true;
+
+			busy = false;
+
+		}
+
+
+
+		/// <summary>
 		/// The return value is marshalled as a single byte, so native code reads a one-byte true or
 		/// false rather than a four-byte BOOL.
 		/// </summary>
