@@ -1,7 +1,5 @@
 using System.Reflection;
 
-using Interop;
-
 using Xunit;
 
 namespace Interop.Tests
